@@ -20,7 +20,7 @@ public class Principale
         DossierList.Add(D2);
         var httpClient = new HttpClient();
         {
-            httpClient.BaseAddress = new Uri("https://jsonplaceholder.typicode.com/");
+            httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("API_URL") ?? "https://jsonplaceholder.typicode.com/");
         };
         // Blocks on .Result because Main is synchronous; a network failure surfaces here as an
         // AggregateException, not as a status code.
