@@ -18,11 +18,11 @@ public class PrincipaleTests
         var reponse = Task.Run(async () =>
         {
             var contexte = await serveur.GetContextAsync();
-            Assert.Equal("/todos/1", contexte.Request.Url!.AbsolutePath);
             contexte.Response.StatusCode = statut;
             var octets = Encoding.UTF8.GetBytes(corps);
             await contexte.Response.OutputStream.WriteAsync(octets);
             contexte.Response.Close();
+            return contexte.Request.Url!.AbsolutePath;
         });
         var sortie = new StringWriter();
         var console = Console.Out;
@@ -37,7 +37,7 @@ public class PrincipaleTests
             Console.SetOut(console);
             Environment.SetEnvironmentVariable("API_URL", null);
         }
-        reponse.Wait();
+        Assert.Equal("/todos/1", reponse.Result);
         return sortie.ToString();
     }
 
