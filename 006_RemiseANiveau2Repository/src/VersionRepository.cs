@@ -99,8 +99,8 @@ namespace RemiseANiveau2.Repository
 		/// <returns>la fonction retourne la liste triée par numéro</returns>
         public List<Entities.Version> OrderByNum()
         {
-           // Sorting parses Numero as a double, so "1.10" sorts equal to "1.1" and below "1.2".
-           return  versions.OrderBy(v=>double.Parse(v.Numero)).ToList();
+           // Sorting parses Numero as a System.Version, part by part, so "1.10" sorts above "1.9".
+           return  versions.OrderBy(v=>System.Version.Parse(v.Numero)).ToList();
         }
 
         /// <summary>
@@ -110,10 +110,9 @@ namespace RemiseANiveau2.Repository
         public List<Entities.Version> OrderBy()
         {
 			
-            // Numbers and dates are parsed with the current culture, so "1.5" may fail or sort
-            // differently where the decimal separator is a comma; a value that cannot be parsed
-            // throws.
-            return versions.OrderBy(v => double.Parse(v.Numero)).ThenBy(v => DateTime.Parse(v.Date)).ToList();
+            // Numbers are parsed as System.Version and dates with the current culture; a value that
+            // cannot be parsed throws.
+            return versions.OrderBy(v => System.Version.Parse(v.Numero)).ThenBy(v => DateTime.Parse(v.Date)).ToList();
         }
 
         /// <summary>

@@ -10,10 +10,10 @@ void Montrer(string titre, IEnumerable<Version> liste) =>
     Console.WriteLine($"{titre}: {string.Join(", ", liste.Select(v => $"{v.Numero} ({v.Date})"))}");
 
 Montrer($"Versions ({versions.Count()})", versions.FindAll());
-versions.Add(new Version("2025-06-01", "4.5"));
-Montrer("Après ajout de 4.5", versions.FindAll());
-versions.Remove(new Version("2022-01-15", "1.0"));
-Montrer("Après suppression de 1.0", versions.FindAll());
+versions.Add(new Version("2025-06-01", "4.5.0.0"));
+Montrer("Après ajout de 4.5.0.0", versions.FindAll());
+versions.Remove(new Version("2022-01-15", "1.0.0.0"));
+Montrer("Après suppression de 1.0.0.0", versions.FindAll());
 Montrer("OrderBy", versions.OrderBy());
 Montrer("Après5eme", versions.Après5eme());
 Console.WriteLine($"Anon: {versions.Anon()}");
