@@ -18,9 +18,9 @@ public class Principale
         System.Collections.ArrayList DossierList = new System.Collections.ArrayList();
         DossierList.Add(D1);
         DossierList.Add(D2);
-        var httpClient = new HttpClient();
+        var httpClient = new HttpClient
         {
-            httpClient.BaseAddress = new Uri(Environment.GetEnvironmentVariable("API_URL") ?? "https://jsonplaceholder.typicode.com/");
+            BaseAddress = new Uri(Environment.GetEnvironmentVariable("API_URL") ?? "https://jsonplaceholder.typicode.com/")
         };
         // Blocks on .Result because Main is synchronous; a network failure surfaces here as an
         // AggregateException, not as a status code.
@@ -28,8 +28,8 @@ public class Principale
         if (response.IsSuccessStatusCode)
         {
             var jsonString = response.Content.ReadAsStringAsync().Result;
-            // Client's members are not shown, so which JSON fields land where is left to the
-            // default property-name matching of System.Text.Json.
+            // JSON fields land in Client's properties by the default property-name matching of
+            // System.Text.Json.
             Client deserializedClient = JsonSerializer.Deserialize<Client>(jsonString);
             Console.WriteLine("Get successful!");
             Console.WriteLine($"prenom: {deserializedClient.prenom}");
