@@ -24,8 +24,7 @@ namespace RemiseANiveau2.Repository
 		{
 			// A number already present is ignored silently; duplicates by Numero never enter the
 			// list.
-			bool r = versions.Any(v => v.Numero == Version.Numero);
-			if (r == false)
+			if (!versions.Any(v => v.Numero == Version.Numero))
 			{
 				versions.Add(Version);
 			}
@@ -49,8 +48,7 @@ namespace RemiseANiveau2.Repository
 		{
 			// Matches on both number and date; First throws InvalidOperationException when nothing
 			// matches, so removing an absent version fails instead of doing nothing.
-			Entities.Version r = versions.Where(v=>v.Numero == Version.Numero && v.Date == Version.Date).First();
-			versions.Remove(r);
+			versions.Remove(versions.Where(v=>v.Numero == Version.Numero && v.Date == Version.Date).First());
 			
 		}
 
@@ -89,8 +87,7 @@ namespace RemiseANiveau2.Repository
 		public List<Entities.Version> Après5eme()
 		{
 			// Items six to eight; with fewer than six items the result is empty.
-			List<Entities.Version> q = versions.Skip(5).Take(3).ToList();
-			return q;
+			return versions.Skip(5).Take(3).ToList();
 		}
        
         /// <summary>
@@ -126,7 +123,7 @@ namespace RemiseANiveau2.Repository
 				Numero = v.Numero,
 			});
 
-			return q.First().Numero.ToString();
+			return q.First().Numero;
 		}
     }
 }
